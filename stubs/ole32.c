@@ -64,20 +64,21 @@ static HRESULT Finish(Filter *self)
     return S_OK;
 }
 
-static int has_dialog(void)
+/* The setting as a VARIANT_BOOL: -1 true, 0 false. */
+static int16_t has_dialog(void)
 {
     const char *setting = getenv("IMPORT_FILTER_DIALOG");
-    return setting && strcmp(setting, "1") == 0;
+    return setting && strcmp(setting, "1") == 0 ? -1 : 0;
 }
 
-static HRESULT get_HasDialog(Filter *self, int16_t *out) { log_call("HasDialog"); *out = has_dialog() ? -1 : 0; return S_OK; }
+static HRESULT get_HasDialog(Filter *self, int16_t *out) { log_call("HasDialog"); *out = has_dialog(); return S_OK; }
 
 static HRESULT ShowDialog(Filter *self, int32_t hWnd, int16_t *out)
 {
     char line[32];
     snprintf(line, sizeof line, "ShowDialog %d", hWnd);
     log_call(line);
-    *out = has_dialog() ? -1 : 0; /* no window here: "showing" the dialog is the log line */
+    *out = has_dialog(); /* no window here: "showing" the dialog is the log line */
     return S_OK;
 }
 
