@@ -9,6 +9,13 @@ namespace CorelDRAW
 {
 
     /// <summary>
+    /// The ImportFilter object represents any object that receives data within an import script. The following methods and
+    /// properties are commonly used across all import filters; import filters created in the macro programming environment can
+    /// include other properties or methods as required.  The Reset, Finish, and HasDialog method calls are included in every
+    /// import script that CorelDRAW creates. The way these methods are implemented is specific to each import filter, based on
+    /// its requirements and design. For example, the Finish method can have any return value, or none at all if it is not needed.
+    ///  The set of data received by an import filter differs among filter types. For example, one filter can receive data, the
+    /// next can receive formatting information, and another can receive no data at all.
     /// ComImport and the Guid make new ImportFilterClass() ask COM for the object registered under
     /// that class identifier, and creation fails with an exception if no such class is registered.
     /// ClassInterfaceType.None means no class interface is generated, so callers reach the members
@@ -20,15 +27,6 @@ namespace CorelDRAW
     [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.Guid("2FBA0050-B5E2-C3B0-412E-C843C16BAFDB")]
     [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
-    /// <summary>
-    /// The ImportFilter object represents any object that receives data within an import script. The following methods and
-    /// properties are commonly used across all import filters; import filters created in the macro programming environment can
-    /// include other properties or methods as required.  The Reset, Finish, and HasDialog method calls are included in every
-    /// import script that CorelDRAW creates. The way these methods are implemented is specific to each import filter, based on
-    /// its requirements and design. For example, the Finish method can have any return value, or none at all if it is not needed.
-    ///  The set of data received by an import filter differs among filter types. For example, one filter can receive data, the
-    /// next can receive formatting information, and another can receive no data at all.
-    /// </summary>
     public class ImportFilterClass : global::VGCore.ICorelImportFilter, global::CorelDRAW.ImportFilter
     {
         
